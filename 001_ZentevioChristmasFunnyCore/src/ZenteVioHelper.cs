@@ -1,6 +1,5 @@
 using System.Windows;
 using Microsoft.Phone.Tasks;
-using Microsoft.Phone.Marketplace;
 
 namespace Zentevio.Christmas.Funny.Core
 {

@@ -1,5 +1,4 @@
 using System.Data.Linq.Mapping;
-using Microsoft.Phone.Data.Linq;
 
 namespace Zentevio.Christmas.Funny.Core.DataStore
 {

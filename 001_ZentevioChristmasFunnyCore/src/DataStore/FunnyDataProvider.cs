@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Phone.Data.Linq;
 using System.IO.IsolatedStorage;
 using System.Windows;
 using System.Data.Linq;
