@@ -23,7 +23,7 @@ namespace Zentevio.Christmas.Funny.Phone.Views
 
         private void OnGetit(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            // Tag holds the bound AppID of the tapped item, so the template must keep Tag bound on
+            // Tag holds the bound AppId of the tapped item, so the template must keep Tag bound on
             // the StackPanel that raises Tap.
             string tag = ((StackPanel)sender).Tag.ToString();
             ZenteVioHelper.Download(tag);

@@ -16,8 +16,8 @@ namespace Zentevio.Christmas.Funny.Phone
         {
             InitializeComponent();
             this.viewModel = new CategoryViewModel();
-            this.LayoutRoot.DataContext = viewModel;
             viewModel.LoadCategory();
+            this.LayoutRoot.DataContext = viewModel;
         }
 
         /// <summary>
