@@ -39,8 +39,8 @@ namespace Zentevio.Christmas.Funny.Phone
             // does not run when the app returns from the background.
             FlurryWP7SDK.Api.StartSession(ZentevioConfig.Flurry_APIKEY);
 
-            // The indicator is tied to the root frame here, on launch only; ReadPage depends on it
-            // to show favourite messages.
+            // The indicator is tied to the root frame here on launch, and again when a new process
+            // is activated; ReadPage depends on it to show favourite messages.
             GlobalIndicator.Instance.Initialize(this.RootFrame);
         }
 
@@ -49,6 +49,10 @@ namespace Zentevio.Christmas.Funny.Phone
         private void Application_Activated(object sender, Microsoft.Phone.Shell.ActivatedEventArgs e)
         {
             FlurryWP7SDK.Api.StartSession(ZentevioConfig.Flurry_APIKEY);
+            if (!e.IsApplicationInstancePreserved)
+            {
+                GlobalIndicator.Instance.Initialize(this.RootFrame);
+            }
         }
 
         // Code to execute when the application is deactivated (sent to background)

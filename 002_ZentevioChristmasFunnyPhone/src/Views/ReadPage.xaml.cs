@@ -68,7 +68,8 @@ namespace Zentevio.Christmas.Funny.Phone
                 }
             }
             // viewModel.Category must be set by this point, by LoadCategory or the favourites
-            // branch.
+            // branch. A reload may bring a shorter list, so current is kept inside it.
+            current = Math.Min(current, Math.Max(stories.Count - 1, 0));
             TbPageTitle.Text = viewModel.Category.Name;
             TransitPage(RotateTransitionMode.In90Counterclockwise);
         }
@@ -102,15 +103,15 @@ namespace Zentevio.Christmas.Funny.Phone
             }
             else
             {
-                // An empty favourites list hides the application bar, so the favourite, SMS and
-                // e-mail handlers cannot run while story is still null. An empty real category
-                // shows nothing.
+                // An empty list hides the application bar, so the favourite, SMS and e-mail
+                // handlers cannot run while story is still null. An empty real category shows no
+                // text.
                 if (viewModel.Category.CategoryID == 0)
                 {
                     TbContent.Text = "您还没有收藏任何短信";
                     TbReadCount.Text = "0";
-                    ApplicationBar.IsVisible = false;
                 }
+                ApplicationBar.IsVisible = false;
             }
         }
 
