@@ -160,14 +160,14 @@ namespace Zentevio.Christmas.Funny.Phone
         /// </summary>
         private void TransitPage(RotateTransitionMode mode)
         {
-            TransitionElement transition = RotateTransitionElement(mode);
-            ITransition transitionElement = transition.GetTransition(ContentPanel);
+            TransitionElement transitionElement = RotateTransitionElement(mode);
+            ITransition transition = transitionElement.GetTransition(ContentPanel);
             // Stopping on completion ends the transition once it has played through.
-            transitionElement.Completed += (object o, EventArgs e) =>
+            transition.Completed += (object o, EventArgs e) =>
             {
-                transitionElement.Stop();
+                transition.Stop();
             };
-            transitionElement.Begin();
+            transition.Begin();
             ShowContent();
         }
 
