@@ -53,7 +53,7 @@ namespace Zentevio.Christmas.Funny.Phone
                 if (cid > 0)
                 {
                     viewModel.LoadCategory(cid);  // load category
-                    stories = viewModel.LoadStories(int.Parse(categoryID));
+                    stories = viewModel.LoadStories(cid);
                 }
                 else // set favorotes
                 {
